@@ -12,6 +12,7 @@ public class UnlockGold : MonoBehaviour {
 	void Start () 
 	{
 		skinUpSc	= transform.FindChild("UploadButton/SkinUploader").GetComponent<SkinUploader>();
+		skinUpSc.skin	= skin;
 		locked 		= transform.FindChild("locked").gameObject;
 
 		uploadBtn = transform.FindChild("UploadButton").GetComponent<tk2dUIItem>();

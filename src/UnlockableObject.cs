@@ -15,6 +15,7 @@ public class UnlockableObject : MonoBehaviour
 	{
 		skin			= Resources.Load("AvailableSkins/" + this.gameObject.name) as Texture2D;
 		skinUpSc		= transform.FindChild("UploadButton/SkinUploader").GetComponent<SkinUploader>();
+		skinUpSc.skin	= skin;
 		locked 			= transform.FindChild("locked").gameObject;
 		uploadBtn 		= transform.FindChild("UploadButton").GetComponent<tk2dUIItem>();
 		

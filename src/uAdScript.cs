@@ -12,6 +12,7 @@ public class uAdScript : MonoBehaviour
 
 	void Awake () 
 	{
+		Advertisement.Initialize (gameId);
 		extraBonusStart = DateTime.Parse (PlayerPrefs.GetString("extraBonusStart",DateTime.Now.ToString()));
 		adButton = GameObject.FindGameObjectWithTag("adButton");
 		contr.inappMenu.SetActive (false);

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TapManager : MonoBehaviour {
+
+	public int pickAxeAmout, swordAmount;
+}
