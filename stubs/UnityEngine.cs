@@ -118,10 +118,20 @@ namespace UnityEngine
 		// Every enabled collider of an active object is a unit box at its object's position.
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
 		{
-			hit = new RaycastHit { collider = GameObject.all.Where(g => g.activeSelf).Select(g => g.GetComponent<Collider>()).FirstOrDefault(c => c != null && c.enabled
-				&& Math.Abs(c.transform.position.x - ray.origin.x) <= .5f && Math.Abs(c.transform.position.y - ray.origin.y) <= .5f
-				&& c.transform.position.z - ray.origin.z >= -.5f && c.transform.position.z - ray.origin.z <= maxDistance + .5f) };
-			return hit.collider != null;
+			hit = default;
+			foreach (GameObject g in GameObject.all)
+			{
+				Collider c = g.GetComponent<Collider>();
+				if (c == null || !c.enabled || !g.activeSelf)
+					continue;
+				Vector3 p = c.transform.position, o = ray.origin;
+				if (Math.Abs(p.x - o.x) <= .5f && Math.Abs(p.y - o.y) <= .5f && p.z - o.z >= -.5f && p.z - o.z <= maxDistance + .5f)
+				{
+					hit.collider = c;
+					return true;
+				}
+			}
+			return false;
 		}
 	}
 
