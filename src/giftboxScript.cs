@@ -43,7 +43,7 @@ public class giftboxScript : MonoBehaviour
 		
 		if(PlayerPrefs.GetInt("clickedLIKE", 0) == 1)
 		{
-			WarningWindow warning = new WarningWindow("Thank you!\nYou got Double Hit Value for " + minutes + " minutes");
+			new WarningWindow("Thank you!\nYou got Double Hit Value for " + minutes + " minutes");
 			// The bonus timer starts only when the like click was recorded.
 			PlayerPrefs.SetString("giftBonusStart", System.DateTime.Now.ToString());
 		}
@@ -86,13 +86,13 @@ public class giftboxScript : MonoBehaviour
 		// Touches are read through mousePosition, which Unity fills from touch by default.
 		if (Input.touchCount > 0 || Input.GetMouseButton(0))
 		{
-			Vector2 ppp 		= Input.mousePosition;
-			Ray ray 			= Camera.main.ScreenPointToRay(ppp);
+			Vector2 touchPosition = Input.mousePosition;
+			Ray ray 			= Camera.main.ScreenPointToRay(touchPosition);
 			RaycastHit hit;
 			// Only colliders within 100 units count, and the box is matched by object name.
 			if (Physics.Raycast(ray, out hit, 100)) 
 			{
-				if(hit.collider.name. Equals("giftbox"))
+				if(hit.collider.name.Equals("giftbox"))
 				{
 					if(giftboxGO != null) {
 						giftboxGO.gameObject.SetActive(false);
